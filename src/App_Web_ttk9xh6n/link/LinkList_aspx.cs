@@ -70,11 +70,11 @@ public class admin_Link_LinkList : conn, System.Web.SessionState.IRequiresSessio
     }
 
     protected void BtnInsert_Click(object sender, EventArgs e) {
-        Response.Redirect("Addlink.aspx");
+        Response.Redirect("AddLink.aspx");
     }
 
     protected void BtnEdit_Click(object sender, EventArgs e) {
-        Response.Redirect("Addlink.aspx?up=" + strUid);
+        Response.Redirect("AddLink.aspx?up=" + strUid);
     }
 
     protected void BtnDelete_Click(object sender, EventArgs e) {

@@ -1,0 +1,4 @@
+namespace SengGuipin {
+    public class clsCookie {
+    }
+}

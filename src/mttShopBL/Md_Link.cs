@@ -1,0 +1,6 @@
+namespace mttShopBL {
+    public class Md_Link {
+        public string linkTitle;
+        public string linkUrl;
+    }
+}
