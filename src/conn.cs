@@ -1,4 +1,3 @@
-using System;
 using System.Web.UI;
 using SengGuipin;
 public class conn : Page {

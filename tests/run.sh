@@ -29,7 +29,7 @@ test_empty_title() {
 }
 test_edit() {
     pick; post $L BtnEdit=1; has "Location: .*$A?up=1" || return 1
-    req "$A?up=1"; has 'value="shop"' && post "$A?up=1" linkTitle=shop2 linkUrl=a.cn BtnArchive=1
+    req "$A?up=1"; has 'value="shop"' || return 1; post "$A?up=1" linkTitle=shop2 linkUrl=a.cn BtnArchive=1
     has "Location: .*$L" && [ "$(sql 'SELECT linkTitle FROM Link')" = shop2 ]
 }
 test_delete() {
