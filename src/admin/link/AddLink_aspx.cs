@@ -12,7 +12,7 @@ using System.Web.SessionState;
 using System.Web.Profile;
 using mttShopBL;
 using SengGuipin;
-public class admin_Link_AddLink : conn, System.Web.SessionState.IRequiresSessionState {
+public class admin_Link_AddLink : conn, IRequiresSessionState {
     protected HyperLink hy_add;
     protected HyperLink hy_list;
     protected Admin_Controls_CurrTool_Panel CurrTool1;
@@ -72,12 +72,12 @@ public class admin_Link_AddLink : conn, System.Web.SessionState.IRequiresSession
         ml.linkTitle = linkTitle.Text;
         ml.linkUrl = linkUrl.Text;
         if (strUid == "0") {
-            mttShopBL.BLLink.Insert(ml);
+            BLLink.Insert(ml);
             this.addLogs("新增‘" + linkTitle.Text + "’ 的连接", 0);
             Response.Redirect("AddLink.aspx");
         } else {
             string strWhere = " WHERE Uid=" + strUid;
-            mttShopBL.BLLink.Update(ml, strWhere);
+            BLLink.Update(ml, strWhere);
 
             this.addLogs("修改‘" + linkTitle.Text + "’ 的连接", 0);
             Response.Redirect("LinkList.aspx");

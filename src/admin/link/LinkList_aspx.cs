@@ -11,7 +11,7 @@ using System.Web.SessionState;
 using System.Web.Profile;
 using mttShopBL;
 using SengGuipin;
-public class admin_Link_LinkList : conn, System.Web.SessionState.IRequiresSessionState {
+public class admin_Link_LinkList : conn, IRequiresSessionState {
     protected HyperLink hy_add;
     protected HyperLink hy_list;
     protected Admin_Controls_CurrTool_Panel CurrTool1;
@@ -78,7 +78,7 @@ public class admin_Link_LinkList : conn, System.Web.SessionState.IRequiresSessio
     }
 
     protected void BtnDelete_Click(object sender, EventArgs e) {
-        mttShopBL.BLLink.Delete(" WHERE Uid=" + strUid);
+        BLLink.Delete(" WHERE Uid=" + strUid);
         seach_Click(sender, e);
     }
     protected void DataGrid1_SelectedIndexChanged(object sender, EventArgs e) {
