@@ -2,7 +2,7 @@ all: bin/shop.dll App_Data/shop.db
 
 bin/shop.dll: $(shell find src -name '*.cs')
 	mkdir -p bin
-	mcs -t:library -out:$@ -r:System.Web -r:System.Web.Extensions -r:System.Web.DynamicData -r:System.Data -r:System.Configuration -r:Mono.Data.Sqlite $^
+	mcs -t:library -out:$@ -r:System.Web -r:System.Web.Extensions -r:System.Data -r:System.Configuration -r:Mono.Data.Sqlite $^
 
 App_Data/shop.db:
 	sqlite3 $@ < App_Data/schema.sql

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Web.Caching;
-using System.Web.DynamicData;
 using System.Web.SessionState;
 using System.Web.Profile;
 using mttShopBL;
