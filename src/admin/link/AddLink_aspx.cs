@@ -47,13 +47,13 @@ public class admin_Link_AddLink : conn, IRequiresSessionState {
 
     public string strUid {
         get {
-            string goBack = Request.QueryString["Up"];
+            string uid = Request.QueryString["Up"];
             try {
-                goBack = Convert.ToInt32(goBack).ToString();
+                uid = Convert.ToInt32(uid).ToString();
             } catch {
-                goBack = "0";
+                uid = "0";
             }
-            return goBack;
+            return uid;
         }
     }
 
